@@ -58,25 +58,23 @@ public class Debuger
     }
     static public void LogAssertion(object message, UnityEngine.Object context)
     {
-        // This accepts the call at ASSERT level or below but never forwards anything, whatever the
-        // level.
         if (debugLevel <= DebugLevel.ASSERT)
-        { }
+            Debug.LogAssertion(ProcssDataTime() + message, context);
     }
     static public void LogAssertion(object message)
     {
         if (debugLevel <= DebugLevel.ASSERT)
-        { }
+            Debug.LogAssertion(ProcssDataTime() + message);
     }
     static public void LogAssertionFormat(UnityEngine.Object context, string format, params object[] args)
     {
         if (debugLevel <= DebugLevel.ASSERT)
-        { }
+            Debug.LogAssertionFormat(context, ProcssDataTime() + format, args);
     }
     static public void LogAssertionFormat(string format, params object[] args)
     {
         if (debugLevel <= DebugLevel.ASSERT)
-        { }
+            Debug.LogAssertionFormat(ProcssDataTime() + format, args);
     }
     static public void LogError(object message, UnityEngine.Object context)
     {

@@ -23,6 +23,10 @@ namespace UnityEngine
         static public void LogWarning(object message, Object context) => Write("warning", message);
         static public void LogWarningFormat(string format, params object[] args) => Write("warning", string.Format(format, args));
         static public void LogWarningFormat(Object context, string format, params object[] args) => Write("warning", string.Format(format, args));
+        static public void LogAssertion(object message) => Write("assert", message);
+        static public void LogAssertion(object message, Object context) => Write("assert", message);
+        static public void LogAssertionFormat(string format, params object[] args) => Write("assert", string.Format(format, args));
+        static public void LogAssertionFormat(Object context, string format, params object[] args) => Write("assert", string.Format(format, args));
         static public void LogError(object message) => Write("error", message);
         static public void LogError(object message, Object context) => Write("error", message);
         static public void LogErrorFormat(string format, params object[] args) => Write("error", string.Format(format, args));

@@ -71,6 +71,24 @@ public class DebugerTests
     }
 
     [Fact]
+    public void AnAssertionReachesTheConsoleAndIsDroppedAtExceptionLevel()
+    {
+        Assert.Equal(new[] { "[assert] a", "[assert] b", "[assert] c1", "[assert] d2" },
+            Run(Debuger.DebugLevel.ASSERT, false, () =>
+            {
+                Debuger.LogAssertion("a");
+                Debuger.LogAssertion("b", context);
+                Debuger.LogAssertionFormat("c{0}", 1);
+                Debuger.LogAssertionFormat(context, "d{0}", 2);
+            }));
+        Assert.Equal(new[] { "[exception] System.Exception: x" }, Run(Debuger.DebugLevel.EXCEPTION, false, () =>
+        {
+            Debuger.LogAssertion("a");
+            Debuger.LogException(new Exception("x"));
+        }));
+    }
+
+    [Fact]
     public void TheTimestampIsPrefixedOnlyWhenEnabled()
     {
         string stamp = @"^\[log\]   \d{4}-\d\d-\d\d \d\d:\d\d:\d\d:\d{3}  ";
