@@ -38,7 +38,7 @@ public class Debuger
     /// <summary>
     /// 输出调试时间
     /// </summary>
-    static private string ProcssDataTime()
+    static private string ProcessDateTime()
     {
         // The timestamp is padded with two spaces on each side and ends in milliseconds after a
         // colon. When EnableDebugTime is off it adds nothing, so the message is unchanged.
@@ -48,55 +48,55 @@ public class Debuger
     static public void Log(object message, UnityEngine.Object context)
     {
         if (debugLevel <= DebugLevel.LOG)
-            Debug.Log(ProcssDataTime() + message, context);
+            Debug.Log(ProcessDateTime() + message, context);
     }
 
     static public void Log(object message)
     {
         if (debugLevel <= DebugLevel.LOG)
-            Debug.Log(ProcssDataTime() + message);
+            Debug.Log(ProcessDateTime() + message);
     }
     static public void LogAssertion(object message, UnityEngine.Object context)
     {
         if (debugLevel <= DebugLevel.ASSERT)
-            Debug.LogAssertion(ProcssDataTime() + message, context);
+            Debug.LogAssertion(ProcessDateTime() + message, context);
     }
     static public void LogAssertion(object message)
     {
         if (debugLevel <= DebugLevel.ASSERT)
-            Debug.LogAssertion(ProcssDataTime() + message);
+            Debug.LogAssertion(ProcessDateTime() + message);
     }
     static public void LogAssertionFormat(UnityEngine.Object context, string format, params object[] args)
     {
         if (debugLevel <= DebugLevel.ASSERT)
-            Debug.LogAssertionFormat(context, ProcssDataTime() + format, args);
+            Debug.LogAssertionFormat(context, ProcessDateTime() + format, args);
     }
     static public void LogAssertionFormat(string format, params object[] args)
     {
         if (debugLevel <= DebugLevel.ASSERT)
-            Debug.LogAssertionFormat(ProcssDataTime() + format, args);
+            Debug.LogAssertionFormat(ProcessDateTime() + format, args);
     }
     static public void LogError(object message, UnityEngine.Object context)
     {
         if (debugLevel <= DebugLevel.ERROR)
-            Debug.LogError(ProcssDataTime() + message, context);
+            Debug.LogError(ProcessDateTime() + message, context);
     }
     static public void LogError(object message)
     {
         if (debugLevel <= DebugLevel.ERROR)
-            Debug.LogError(ProcssDataTime() + message);
+            Debug.LogError(ProcessDateTime() + message);
     }
     static public void LogErrorFormat(string format, params object[] args)
     {
         // The timestamp is joined to the format string rather than to the message, so it passes
         // through string formatting along with the arguments.
         if (debugLevel <= DebugLevel.ERROR)
-            Debug.LogErrorFormat(ProcssDataTime() + format, args);
+            Debug.LogErrorFormat(ProcessDateTime() + format, args);
     }
     static public void LogErrorFormat(UnityEngine.Object context, string format, params object[] args)
     {
         if (debugLevel <= DebugLevel.ERROR)
-            Debug.LogErrorFormat(context, ProcssDataTime() + format, args);
+            Debug.LogErrorFormat(context, ProcessDateTime() + format, args);
     }
     static public void LogException(System.Exception exception)
     {
@@ -113,31 +113,31 @@ public class Debuger
     static public void LogFormat(UnityEngine.Object context, string format, params object[] args)
     {
         if (debugLevel <= DebugLevel.LOG)
-            Debug.LogFormat(context, ProcssDataTime() + format, args);
+            Debug.LogFormat(context, ProcessDateTime() + format, args);
     }
     static public void LogFormat(string format, params object[] args)
     {
         if (debugLevel <= DebugLevel.LOG)
-            Debug.LogFormat(ProcssDataTime() + format, args);
+            Debug.LogFormat(ProcessDateTime() + format, args);
     }
     static public void LogWarning(object message, UnityEngine.Object context)
     {
         if (debugLevel <= DebugLevel.WARNING)
-            Debug.LogWarning(ProcssDataTime() + message, context);
+            Debug.LogWarning(ProcessDateTime() + message, context);
     }
     static public void LogWarning(object message)
     {
         if (debugLevel <= DebugLevel.WARNING)
-            Debug.LogWarning(ProcssDataTime() + message);
+            Debug.LogWarning(ProcessDateTime() + message);
     }
     static public void LogWarningFormat(string format, params object[] args)
     {
         if (debugLevel <= DebugLevel.WARNING)
-            Debug.LogWarningFormat(ProcssDataTime() + format, args);
+            Debug.LogWarningFormat(ProcessDateTime() + format, args);
     }
     static public void LogWarningFormat(UnityEngine.Object context, string format, params object[] args)
     {
         if (debugLevel <= DebugLevel.WARNING)
-            Debug.LogWarningFormat(context, ProcssDataTime() + format, args);
+            Debug.LogWarningFormat(context, ProcessDateTime() + format, args);
     }
 }
